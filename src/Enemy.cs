@@ -32,7 +32,7 @@ public class Enemy : MonoBehaviour
 
 	void Update ()
     {
-        animation.CrossFade("run", 0.3f);
+        GetComponent<Animation>().CrossFade("run", 0.3f);
         Target = player.transform.position;
 
 		distance = Vector3.Distance(Target, transform.position);
@@ -64,7 +64,7 @@ public class Enemy : MonoBehaviour
                 walkFlag = false;
 
 
-                animation.CrossFade("attack", 0.3f);
+                GetComponent<Animation>().CrossFade("attack", 0.3f);
                 if (!play)
                 {
                     play = true;

@@ -28,7 +28,7 @@ public class KillCounter : MonoBehaviour
     }
     void Update()
     {
-        if (killedEnemy == 15)
+        if (killedEnemy == needKill)
         {
             if (flag)
             {
