@@ -6,7 +6,7 @@ public class KillCounter : MonoBehaviour
     public int killedEnemy;
     public Text killCount;
     public int needKill;
-    UIGame uIgame;
+    UIGame uigame;
     public Text mission;
     float coins;
     bool flag;
@@ -15,7 +15,7 @@ public class KillCounter : MonoBehaviour
     {
         // Level 1 needs 20 kills and level 2 needs 30.
         needKill = 10 + MApplication.CurrentLevel*10;
-        uIgame = FindObjectOfType<UIGame>();
+        uigame = FindObjectOfType<UIGame>();
         mission.text = "KILL ALL ROBOTS";
         flag = true;
 
@@ -38,7 +38,7 @@ public class KillCounter : MonoBehaviour
 
                 coins += 50;
                 PlayerPrefs.SetFloat("coins", coins);
-                uIgame.Complete(true, 3);
+                uigame.Complete(true, 3);
                 flag = false;
             }
         }
