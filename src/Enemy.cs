@@ -13,7 +13,7 @@ public class Enemy : MonoBehaviour
 
 	Animator anim;
 	Vector3 direction;
-    Vector3 Target;
+    Vector3 playerPosition;
 	float distance;
     public GameObject player;
     bool walkFlag;
@@ -33,9 +33,9 @@ public class Enemy : MonoBehaviour
 	void Update ()
     {
         GetComponent<Animation>().CrossFade("run", 0.3f);
-        Target = player.transform.position;
+        playerPosition = player.transform.position;
 
-		distance = Vector3.Distance(Target, transform.position);
+		distance = Vector3.Distance(playerPosition, transform.position);
 
         if (timethink <= 0)
         {
@@ -57,7 +57,7 @@ public class Enemy : MonoBehaviour
         {
             // The player's position is kept after they leave range, so the enemy walks to their
             // last spot until timethink runs out.
-            targetPosition = Target;
+            targetPosition = playerPosition;
             walkFlag = true;
             if (distance <= 30)
             {
