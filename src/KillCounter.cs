@@ -9,7 +9,7 @@ public class KillCounter : MonoBehaviour
     UIGame uigame;
     public Text mission;
     float coins;
-    bool flag;
+    bool rewardPending;
     // Start is called before the first frame update
     void Start()
     {
@@ -17,7 +17,7 @@ public class KillCounter : MonoBehaviour
         needKill = 10 + MApplication.CurrentLevel*10;
         uigame = FindObjectOfType<UIGame>();
         mission.text = "KILL ALL ROBOTS";
-        flag = true;
+        rewardPending = true;
 
     }
 
@@ -30,16 +30,16 @@ public class KillCounter : MonoBehaviour
     {
         if (killedEnemy == needKill)
         {
-            if (flag)
+            if (rewardPending)
             {
-                // GetFloat returns 0 when "coins" is unset. The flag keeps the 50-coin reward and
+                // GetFloat returns 0 when "coins" is unset. rewardPending keeps the 50-coin reward and
                 // level completion to a single time.
                 coins = PlayerPrefs.GetFloat("coins");
 
                 coins += 50;
                 PlayerPrefs.SetFloat("coins", coins);
                 uigame.Complete(true, 3);
-                flag = false;
+                rewardPending = false;
             }
         }
        
